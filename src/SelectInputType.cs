@@ -16,13 +16,13 @@ public class SelectInputType : MonoBehaviour {
         SelectHorVerView.SetActive(false);
     }
     public void ImageSelectMenu() {
-        PlayerPrefs.SetString("view", "image");
+        PlayerPrefs.SetString("source", "image");
         SelectPanel.SetActive(false);
         SelectInputPanel.SetActive(false);
         SelectHorVerView.SetActive(true);
     }
     public void VideoSelectMenu() {
-        PlayerPrefs.SetString("view", "video");
+        PlayerPrefs.SetString("source", "video");
         SelectPanel.SetActive(false);
         SelectInputPanel.SetActive(false);
         SelectHorVerView.SetActive(true);
@@ -34,6 +34,18 @@ public class SelectInputType : MonoBehaviour {
     }
     public void SwipeInput() {
         PlayerPrefs.SetString("input", "swipe");
+    }
+    public void NormalView() {
+        PlayerPrefs.SetString("orientation", "nor");
+        SceneManager.LoadScene("Viewer");
+    }
+    public void HorizontalView() {
+        PlayerPrefs.SetString("orientation", "hor");
+        SceneManager.LoadScene("Viewer");
+    }
+    public void VerticalView() {
+        PlayerPrefs.SetString("orientation", "ver");
+        SceneManager.LoadScene("Viewer");
     }
     public void backToMainMenu() {
         SelectInputPanel.SetActive(false);
