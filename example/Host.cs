@@ -28,18 +28,24 @@ public static class Host {
     // Loads "Mainmenu", then clicks each button by its handler's name, or presses Escape for one frame.
     public static void Run(params string[] steps) {
         SceneManager.LoadScene("Mainmenu");
-        foreach (var step in steps.Prepend("start")) {
+        Show("start");
+        foreach (var step in steps) {
             if (step == "Escape") {
                 Input.pressedKey = KeyCode.Escape;
                 script.SendMessage("Update");
                 Input.pressedKey = KeyCode.None;
-            } else if (step != "start") {
+            } else {
                 script.SendMessage(step);
             }
-            var sceneName = SceneManager.requestedScene;
-            SceneManager.requestedScene = null;
-            if (sceneName != null) Load(sceneName);
-            Console.WriteLine(step + " [" + scene + "]: " + string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name)));
+            Show(step);
         }
+    }
+
+    // Loads the scene that a script asked for, if any, then prints the step and the active objects.
+    static void Show(string step) {
+        var sceneName = SceneManager.requestedScene;
+        SceneManager.requestedScene = null;
+        if (sceneName != null) Load(sceneName);
+        Console.WriteLine(step + " [" + scene + "]: " + string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name)));
     }
 }
